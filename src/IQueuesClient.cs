@@ -1,13 +1,16 @@
 using Dravonix.Sdk.Queues.Models;
+using Refit;
 
 namespace Dravonix.Sdk.Queues;
 
 public interface IQueuesClient
 {
+    [Get("/queues")]
     Task<QueueList> ListAsync(
         string? applicationId = null,
         CancellationToken cancellationToken = default);
 
+    [Get("/queues/{queueName}/stats")]
     Task<QueueStats> GetStatsAsync(
         string queueName,
         CancellationToken cancellationToken = default);
@@ -16,6 +19,7 @@ public interface IQueuesClient
     /// Defaults ask for the first page of 20 jobs. Status and priority are taken as strings, not as
     /// QueueJobState or QueueJobPriority values, so the enums do not check them.
     /// </summary>
+    [Get("/queues/{queueName}/jobs")]
     Task<QueueJobPage> ListJobsAsync(
         string queueName,
         int pageNumber = 1,
@@ -24,14 +28,17 @@ public interface IQueuesClient
         string? priority = null,
         CancellationToken cancellationToken = default);
 
+    [Post("/queues/{queueName}/pause")]
     Task<QueueOperationResult> PauseAsync(
         string queueName,
         CancellationToken cancellationToken = default);
 
+    [Post("/queues/{queueName}/resume")]
     Task<QueueOperationResult> ResumeAsync(
         string queueName,
         CancellationToken cancellationToken = default);
 
+    [Post("/queues/{queueName}/purge")]
     Task<QueuePurgeResult> PurgeAsync(
         string queueName,
         QueuePurgeRequest request,
@@ -40,6 +47,7 @@ public interface IQueuesClient
     /// <summary>
     /// Takes the queue name and a separate ReprioritizeRequest; the result is a ReprioritizeResult.
     /// </summary>
+    [Post("/queues/{queueName}/reprioritize")]
     Task<ReprioritizeResult> ReprioritizeAsync(
         string queueName,
         ReprioritizeRequest request,
