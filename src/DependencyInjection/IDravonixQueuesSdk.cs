@@ -1,5 +1,3 @@
-using Dravonix.Sdk.Queues;
-
 namespace Dravonix.Sdk.Queues.DependencyInjection;
 
 /// <summary>
